@@ -216,5 +216,14 @@ namespace AuroraMotionBoard.Velnetro
         plus = 1,
         minus = -1
     }
+
+    /// <summary>
+    /// The card's abs/rel driving codes (see AXT_MOTION_ABSREL).
+    /// </summary>
+    public enum MotDriving
+    {
+        absolution = 0,
+        incremental = 1
+    }
     #endregion
 }
