@@ -23,6 +23,11 @@ public static class AxlCard
 
     internal static bool IsOpen;
 
+    /// <summary>
+    /// The motion parameter file last loaded for all axes.
+    /// </summary>
+    internal static string Parameters;
+
     public static int BoardCount { get; set; } = 1;
 
     public static int NodesPerBoard { get; set; } = 2;
@@ -35,6 +40,7 @@ public static class AxlCard
         IsOpen = false;
         BoardCount = boardCount;
         NodesPerBoard = nodesPerBoard;
+        Parameters = null;
         _axes.Clear();
     }
 
@@ -95,6 +101,7 @@ public class AxlAxis
     internal double CmdPos;
     internal double ActPos;
     internal double Velocity;
+    internal double MoveVelocity;
     private long _since = Stopwatch.GetTimestamp();
 
     internal void Reset()

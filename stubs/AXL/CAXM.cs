@@ -105,6 +105,7 @@ public static class CAXM
             return (uint)AXT_FUNC_RESULT.AXT_RT_SERVO_OFF;
 
         axis.Velocity = 0;
+        axis.MoveVelocity = velocity;
         axis.CmdPos = axis.Relative ? axis.CmdPos + position : position;
         axis.ActPos = axis.CmdPos;
         return result;
@@ -216,7 +217,7 @@ public static class CAXM
     }
 
     /// <summary>
-    /// Reads the motion parameter file for all axes; fails when it cannot be read.
+    /// Loads the motion parameter file for all axes; fails when it cannot be read.
     /// </summary>
     public static uint AxmMotLoadParaAll(string filePath)
     {
@@ -225,7 +226,7 @@ public static class CAXM
 
         try
         {
-            File.ReadAllText(filePath);
+            AxlCard.Parameters = File.ReadAllText(filePath);
         }
         catch (Exception)
         {
