@@ -146,6 +146,22 @@ namespace AuroraMotionBoard.Tests
         }
 
         [Fact]
+        public void HardwareLimits_ShowOnTheirOwnSide()
+        {
+            var rig = new Rig().Activate();
+            AxlCard.Axis(0).NegLimit = true;
+            Assert.True(rig.X.IsHWNegLimit());
+            Assert.False(rig.X.IsHWPosLimit());
+
+            AxlCard.Axis(0).NegLimit = false;
+            AxlCard.Axis(0).PosLimit = true;
+            Assert.False(rig.X.IsHWNegLimit());
+            Assert.True(rig.X.IsHWPosLimit());
+
+            Assert.Equal((true, true), rig.Board.ReadLimit(5));
+        }
+
+        [Fact]
         public void IsReachedTargetPosition_TakesEveryTargetAsReached_InSimulation()
         {
             var rig = new Rig().Activate();

@@ -313,13 +313,13 @@ namespace AuroraMotionBoard.Velnetro
 
         public bool IsHWNegLimit()
         {
-            // ReadLimit returns the positive limit as Item1 and the negative limit as Item2.
-            return _velnetro.ReadLimit(_AxisNo).Item2;
+            // ReadLimit returns the negative limit as Item1 and the positive limit as Item2.
+            return _velnetro.ReadLimit(_AxisNo).Item1;
         }
 
         public bool IsHWPosLimit()
         {
-            return _velnetro.ReadLimit(_AxisNo).Item1;
+            return _velnetro.ReadLimit(_AxisNo).Item2;
         }
 
         public uint MotorReScan()
