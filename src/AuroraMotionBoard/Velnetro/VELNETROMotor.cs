@@ -31,8 +31,7 @@ namespace AuroraMotionBoard.Velnetro
         private double _Dec = 0;
 
         /// <summary>
-        /// Nothing in this class sets this, so the monitor view shows whatever the caller last
-        /// assigned, or null.
+        /// Set by the motor view's Init command from the Init result; null until then.
         /// </summary>
         public bool? IsInit { get; internal set; }
 

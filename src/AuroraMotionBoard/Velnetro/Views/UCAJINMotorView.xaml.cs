@@ -76,6 +76,11 @@ namespace AuroraMotionBoard.Velnetro.Views
             this.ViewModel.JogDown();
         }
 
+        private void UserControl_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            this.ViewModel.CMD_VisibleChanged.Execute(e.NewValue);
+        }
+
         private void XAxis_Checked(object sender, RoutedEventArgs e)
         {
             string XAxisName = "VELNETROStageMotorX";
@@ -408,6 +413,13 @@ namespace AuroraMotionBoard.Velnetro.Views
 
         private void Init(object obj)
         { 
+            int ret = ActivatedMotor.Init();
+            ActivatedMotor.IsInit = ret == 0;
+            if (ret != 0)
+            {
+                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                                                    , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
+            }
         }
          
         private void ServoOn(object obj)
