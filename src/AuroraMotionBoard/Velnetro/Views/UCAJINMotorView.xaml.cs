@@ -46,8 +46,9 @@ namespace AuroraMotionBoard.Velnetro.Views
 
         public void SetDataContext(Aurora.Api.Manager.IDeviceManager devMngr, string deviceId)
         {
-            // A new view model starts with its timers stopped. Monitoring resumes only when
-            // VisibleChanged(true) is raised again.
+            // The old view model's timers are stopped first. A new view model starts with its timers
+            // stopped. Monitoring resumes only when VisibleChanged(true) is raised again.
+            this.ViewModel?.CMD_VisibleChanged.Execute(false);
             this.ViewModel = new UCAJINMotorViewModel(devMngr, deviceId);
             this.DataContext = ViewModel;
         }
