@@ -976,6 +976,11 @@ namespace AuroraMotionBoard.Velnetro
 
             uint iRetCode = CAXDev.AxlSetSendBoardCommand(0, DPRAM_COMMON_CMD_SIIIH_SCAN,
                                                         ref uAxlSendBoardCommand[21], 0);
+            if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
+            {
+                Log.E("AXL AxlSetSendBoardCommand Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "SSCNET_DeviceRescan");
+                return 1001;
+            }
 
             iEndTime = Environment.TickCount;
 
