@@ -94,6 +94,7 @@ public class AxlAxis
     public double LoadRatio { get; set; }
 
     internal bool ServoOn;
+    internal bool AlarmResetOn;
     internal uint HomeResult;
     internal (int Dir, uint Signal, uint ZPhase, double ClrTime, double Offset) HomeMethod;
     internal double[] HomeVelocities = new double[6];

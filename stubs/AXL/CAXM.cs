@@ -35,13 +35,18 @@ public static class CAXM
     }
 
     /// <summary>
-    /// Asserting the reset output (1) clears the alarm.
+    /// The drive clears its alarm when the reset output turns on (0 to 1), so an output held on
+    /// clears no later alarm.
     /// </summary>
     public static uint AxmSignalServoAlarmReset(int axisNo, uint onOff)
     {
         uint result = AxlCard.CheckAxis(axisNo, out AxlAxis axis);
-        if (result == (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS && onOff == 1)
-            axis.AlarmCode = 0;
+        if (result == (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
+        {
+            if (onOff == 1 && !axis.AlarmResetOn)
+                axis.AlarmCode = 0;
+            axis.AlarmResetOn = onOff == 1;
+        }
         return result;
     }
 

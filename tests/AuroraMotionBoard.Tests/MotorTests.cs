@@ -118,6 +118,7 @@ namespace AuroraMotionBoard.Tests
             Assert.False(rig.X.IsAlarm());
             Assert.Equal(0, rig.X.Move(10));
 
+            AxlCard.Axis(0).AlarmCode = 7;
             Assert.True(rig.Board.AmpDisable(0));
             Assert.False(rig.X.IsServoOn());
             Assert.False(rig.X.IsAlarm());

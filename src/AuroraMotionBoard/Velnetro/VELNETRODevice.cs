@@ -828,8 +828,14 @@ namespace AuroraMotionBoard.Velnetro
             try
             {
                 uint iRetCode;
-                // The second argument 1 asserts the alarm-reset output.
+                // The second argument 1 asserts the alarm-reset output, and 0 then releases it.
                 iRetCode = CAXM.AxmSignalServoAlarmReset(Axis, 1);
+                if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
+                {
+                    Log.E("AXM AxmSignalServoAlarmReset Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "AlarmReset");
+                    return false;
+                }
+                iRetCode = CAXM.AxmSignalServoAlarmReset(Axis, 0);
                 if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
                 {
                     Log.E("AXM AxmSignalServoAlarmReset Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "AlarmReset");
