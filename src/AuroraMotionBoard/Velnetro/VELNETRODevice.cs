@@ -1089,7 +1089,7 @@ namespace AuroraMotionBoard.Velnetro
 
         /// <summary>
         /// Every configured axis must map to the configured board with a module index from 0 to
-        /// TotalMotorCount inclusive.
+        /// TotalMotorCount - 1.
         /// </summary>
         public bool CheckRescan()
         {
@@ -1106,7 +1106,7 @@ namespace AuroraMotionBoard.Velnetro
 
                 if (BoardNo != _config.UseBoardNo)
                     return false;
-                else if (moduleNo < 0 || moduleNo > _config.TotalMotorCount)     
+                else if (moduleNo < 0 || moduleNo >= _config.TotalMotorCount)     
                     return false;
             }
 
