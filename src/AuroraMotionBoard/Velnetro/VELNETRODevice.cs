@@ -207,10 +207,10 @@ namespace AuroraMotionBoard.Velnetro
             try
             {
                 uint iRetCode = 0;
-                double dpUnit = 0;
+                double dDecel = 0;
 
-                // dpUnit 0 is passed as the stop deceleration.
-                iRetCode = CAXM.AxmMoveStop(Axis, dpUnit);
+                // A deceleration of 0 is passed to the stop.
+                iRetCode = CAXM.AxmMoveStop(Axis, dDecel);
                 if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
                 {
                     Log.E("AXM AxmMoveStop Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "AmpDisable");
@@ -793,12 +793,12 @@ namespace AuroraMotionBoard.Velnetro
             if (!IsActivated)
                 return false;
 
-            uint uRetInMotion = 0;
+            uint uRetServoOn = 0;
             try
             {
                 uint iRetCode = 0;
 
-                iRetCode = CAXM.AxmSignalIsServoOn(Axis, ref uRetInMotion);
+                iRetCode = CAXM.AxmSignalIsServoOn(Axis, ref uRetServoOn);
                 if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
                 {
                     Log.E("AXM ReadInMotion Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "IsServoOn");
@@ -812,7 +812,7 @@ namespace AuroraMotionBoard.Velnetro
                 return false;
             }
 
-            return uRetInMotion == 1 ? true : false;
+            return uRetServoOn == 1 ? true : false;
         }
 
         public bool AlarmReset(int Axis)
@@ -967,7 +967,7 @@ namespace AuroraMotionBoard.Velnetro
             int iReturnBoardNo = 0;
             double dpCmdPos = 0;
 
-            int iEndTime = 0;
+            int iStartTime = 0;
             int iTimeDiff = 0;
 
             // The command buffer has 22 words and the last element is passed by ref to the
@@ -988,7 +988,7 @@ namespace AuroraMotionBoard.Velnetro
                 return 1001;
             }
 
-            iEndTime = Environment.TickCount;
+            iStartTime = Environment.TickCount;
 
             //일반 마스터/슬레이브 모드에서의 스캔
             if (Axis != -1)
@@ -998,7 +998,7 @@ namespace AuroraMotionBoard.Velnetro
                 while (true)
                 {
                     int iCurrentTime = Environment.TickCount;
-                    iTimeDiff = iCurrentTime - iEndTime;
+                    iTimeDiff = iCurrentTime - iStartTime;
                     if (iTimeDiff > 20000)
                     {
                         MessageBox.Show("Scan Error");
@@ -1059,8 +1059,8 @@ namespace AuroraMotionBoard.Velnetro
         /// </summary>
         public bool CheckDeviceLive()
         {
-            double dpActPos = 0;
-            uint iRetCode = CAXM.AxmStatusGetCmdPos(0, ref dpActPos);
+            double dpCmdPos = 0;
+            uint iRetCode = CAXM.AxmStatusGetCmdPos(0, ref dpCmdPos);
             if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
             {
                 Log.E("AXL CheckDeviceLive Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "CheckDeviceLive");
@@ -1141,10 +1141,10 @@ namespace AuroraMotionBoard.Velnetro
                 }
 
                 _SCAN_RESULT stScanResult = new _SCAN_RESULT();
-                uint m_iRetValue = CAXL.AxlScanStartSIIIH(ref stScanResult);
-                if (m_iRetValue != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
+                uint iRetCode = CAXL.AxlScanStartSIIIH(ref stScanResult);
+                if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
                 {
-                    Log.E("AXL AxlScanStartSIIIH Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), m_iRetValue), "Rescan");
+                    Log.E("AXL AxlScanStartSIIIH Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "Rescan");
                     return false;
                 }
                 if(stScanResult.lTotalBoardCount < 1)
@@ -1187,10 +1187,10 @@ namespace AuroraMotionBoard.Velnetro
             {
                 if (!string.IsNullOrEmpty(_config.MotionSettingsPath))
                 {
-                    uint m_iRetValue = CAXM.AxmMotLoadParaAll(_config.MotionSettingsPath);
-                    if (m_iRetValue != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
+                    uint iRetCode = CAXM.AxmMotLoadParaAll(_config.MotionSettingsPath);
+                    if (iRetCode != (uint)AXT_FUNC_RESULT.AXT_RT_SUCCESS)
                     {
-                        Log.E("AXM AxmMotLoadParaAll Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), m_iRetValue), "LoadMotFile");
+                        Log.E("AXM AxmMotLoadParaAll Error : " + Enum.GetName(typeof(AXT_FUNC_RESULT), iRetCode), "LoadMotFile");
                         return ResultFail;
                     }
                     return 0;

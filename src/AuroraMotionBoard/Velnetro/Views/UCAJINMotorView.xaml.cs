@@ -201,11 +201,11 @@ namespace AuroraMotionBoard.Velnetro.Views
             set => SetProperty(ref isMoving, value);
         }
 
-        private bool isBufferRunnning = false;
+        private bool isBufferRunning = false;
         public bool IsBufferRunning
         {
-            get => this.isBufferRunnning;
-            set => SetProperty(ref isBufferRunnning, value);
+            get => this.isBufferRunning;
+            set => SetProperty(ref isBufferRunning, value);
         }
 
         private bool _IsServoOn = false;
