@@ -150,23 +150,23 @@ public struct MOTION_INFO
 // Universal I/O Input Signal
 public enum AXT_MOTION_UNIV_INPUT : UInt32
 {
-    UIO_INP0 = (UInt32)0,
-    UIO_INP1 = (UInt32)1,
-    UIO_INP2 = (UInt32)2,
-    UIO_INP3 = (UInt32)3,
-    UIO_INP4 = (UInt32)4,
-    UIO_INP5 = (UInt32)5,
+    UIO_INP0 = 0,
+    UIO_INP1 = 1,
+    UIO_INP2 = 2,
+    UIO_INP3 = 3,
+    UIO_INP4 = 4,
+    UIO_INP5 = 5,
 };
 
 // Universal I/O Output Signal
 public enum AXT_MOTION_UNIV_OUTPUT : UInt32
 {
-    UIO_OUT0 = (UInt32)0,
-    UIO_OUT1 = (UInt32)1,
-    UIO_OUT2 = (UInt32)2,
-    UIO_OUT3 = (UInt32)3,
-    UIO_OUT4 = (UInt32)4,
-    UIO_OUT5 = (UInt32)5,
+    UIO_OUT0 = 0,
+    UIO_OUT1 = 1,
+    UIO_OUT2 = 2,
+    UIO_OUT3 = 3,
+    UIO_OUT4 = 4,
+    UIO_OUT5 = 5,
 };
 #endregion
 
@@ -176,12 +176,12 @@ public enum AXT_USE : UInt32   // AXHS.h
     /// <summary>
     /// 사용 하지 않습니다.
     /// </summary>
-    DISABLE = (UInt32)0x00000000,
+    DISABLE = 0x00000000,
 
     /// <summary>
     /// 사용 합니다.
     /// </summary>
-    ENABLE = (UInt32)0x00000001,
+    ENABLE = 0x00000001,
 }
 #endregion
 
@@ -190,9 +190,9 @@ public enum AXT_USE : UInt32   // AXHS.h
 // EtherCAT Network Status
 public enum AXT_NETWORK_STATUS : UInt32
 {
-    NET_STATUS_DISCONNECTED = (UInt32)0x00000001,
-    NET_STATUS_LOCK_MISMATCH = (UInt32)0x00000005,
-    NET_STATUS_CONNECTED = (UInt32)0x00000006
+    NET_STATUS_DISCONNECTED = 0x00000001,
+    NET_STATUS_LOCK_MISMATCH = 0x00000005,
+    NET_STATUS_CONNECTED = 0x00000006
 };
 
 #endregion

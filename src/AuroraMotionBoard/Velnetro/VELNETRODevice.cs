@@ -750,7 +750,7 @@ namespace AuroraMotionBoard.Velnetro
                 return (true, true);
             }
 
-            return (uCntLimitN == 1 ? true : false, uCntLimitP == 1 ? true : false); ;
+            return (uCntLimitN == 1 ? true : false, uCntLimitP == 1 ? true : false);
         }
 
         public bool ServoOnOff(int Axis, uint onoff)
