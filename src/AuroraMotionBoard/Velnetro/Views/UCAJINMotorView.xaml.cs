@@ -346,9 +346,7 @@ namespace AuroraMotionBoard.Velnetro.Views
 
         private void ReScan(object obj)
         {
-            uint ret = 0;
-            ret = ActivatedMotor.MotorReScan();
-
+            ActivatedMotor.MotorReScan();
         }
 
         private DispatcherTimer CreateTimer(TimeSpan interval, Action onTime)
@@ -418,7 +416,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             ActivatedMotor.IsInit = ret == 0;
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -439,7 +437,7 @@ namespace AuroraMotionBoard.Velnetro.Views
 
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -456,7 +454,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             var ret = ActivatedMotor.DoStop();
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -468,7 +466,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             var ret = ActivatedMotor.DoJog(1, JogSpeed);
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -478,7 +476,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             var ret = ActivatedMotor.DoJog(-1, JogSpeed);
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -490,7 +488,7 @@ namespace AuroraMotionBoard.Velnetro.Views
 
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -501,7 +499,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             // VELNETROMotor.ClearAlarm always returns 0, so this dialog never appears.
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
         }
@@ -520,7 +518,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             var ret = ActivatedMotor.DoMove();
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
 
@@ -534,7 +532,7 @@ namespace AuroraMotionBoard.Velnetro.Views
             var ret = ActivatedMotor.DoMove();
             if (ret != 0)
             {
-                var result = Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
+                Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
                                                     , $"Please, Check Motor Status.", Aurora.Api.Control.MessageDialog.Type.OK);
             }
             LOG.D($"Motion MoveInc : {TargetPos}, Speed : {this.Speed}", nameof(MoveINC));
