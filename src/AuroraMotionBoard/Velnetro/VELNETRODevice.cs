@@ -1,4 +1,5 @@
 using Aurora.Api;
+using Aurora.AuroraLibrary;
 using Aurora.Api.EventHandling;
 using Aurora.Api.Manager;
 using Aurora.Plugins;
@@ -323,15 +324,15 @@ namespace AuroraMotionBoard.Velnetro
         }
 
         /// <summary>
-        /// Simulation always reports result 1, which MoveABS, MoveREL, Move and MoveJog treat as
-        /// homed. A library error returns whatever value was read before the failure, and an
+        /// Simulation always reports HOME_SUCCESS, which MoveABS, MoveREL, Move and MoveJog treat
+        /// as homed. A library error returns whatever value was read before the failure, and an
         /// exception returns 0.
         /// </summary>
         public uint GetHomeResult(int Axis)
         {
             if (IsSimul)
             {
-                return 1;
+                return (uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS;
             }
 
             uint uRetHomeResultVal = 0;
@@ -361,7 +362,7 @@ namespace AuroraMotionBoard.Velnetro
                  _targetPosition = Pos;
                 // The same home, alarm, servo and interlock checks run again inside Move, so each
                 // ABS move reads these states twice.
-                if (1 != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
+                if ((uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
                     return ResultFail;
 
                 if (CheckXPosInterlock(_XPosInterlockType, Axis) == false)
@@ -407,7 +408,7 @@ namespace AuroraMotionBoard.Velnetro
             try
             {
                 _targetPosition = Pos;
-                if (1 != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
+                if ((uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
                     return ResultFail;
 
                 if (CheckXPosInterlock(_XPosInterlockType, Axis) == false)
@@ -452,7 +453,7 @@ namespace AuroraMotionBoard.Velnetro
             try
             {
                 _targetPosition = Pos;
-                if (1 != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
+                if ((uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
                     return ResultFail;
 
                 if (CheckXPosInterlock(_XPosInterlockType, Axis) == false)
@@ -481,7 +482,7 @@ namespace AuroraMotionBoard.Velnetro
         {
             try
             {
-                if (1 != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
+                if ((uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS != GetHomeResult(Axis) || GetAlarmStatus(Axis) || IsServoOn(Axis) == false)
                     return ResultFail;
 
                 if (CheckXPosInterlock(_XPosInterlockType, Axis) == false)

@@ -1,5 +1,6 @@
 using Aurora;
 using Aurora.Api;
+using Aurora.AuroraLibrary;
 using Aurora.Api.Devices;
 using Aurora.Api.Manager;
 using System;
@@ -196,9 +197,9 @@ namespace AuroraMotionBoard.Velnetro
 
             result = _velnetro.GetHomeResult(_AxisNo);
 
-            // The board reports a completed home as 1. Every other code, including searching and
-            // error codes, counts as not completed.
-            if (result != 1)
+            // The board reports a completed home as HOME_SUCCESS. Every other code, including
+            // searching and error codes, counts as not completed.
+            if (result != (uint)AXT_MOTION_HOME_RESULT.HOME_SUCCESS)
             {
                 return false;
             }

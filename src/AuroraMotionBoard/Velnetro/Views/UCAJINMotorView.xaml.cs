@@ -463,7 +463,7 @@ namespace AuroraMotionBoard.Velnetro.Views
         {
             // The jog direction is +1 or -1, and JogSpeed comes from the UI field, not from the
             // configured steps.
-            var ret = ActivatedMotor.DoJog(1, JogSpeed);
+            var ret = ActivatedMotor.DoJog((int)JogDirection.plus, JogSpeed);
             if (ret != 0)
             {
                 Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
@@ -473,7 +473,7 @@ namespace AuroraMotionBoard.Velnetro.Views
 
         internal void JogDown()
         {
-            var ret = ActivatedMotor.DoJog(-1, JogSpeed);
+            var ret = ActivatedMotor.DoJog((int)JogDirection.minus, JogSpeed);
             if (ret != 0)
             {
                 Aurora.Api.Control.MessageDialog.Show(Application.Current.MainWindow, "Motion"
