@@ -1,7 +1,7 @@
 using Aurora.Api;
-using Aurora.AuroraLibrary;
 using Aurora.Api.EventHandling;
 using Aurora.Api.Manager;
+using Aurora.AuroraLibrary;
 using Aurora.Plugins;
 using Aurora.Windows.Converters;
 using AuroraIO;

@@ -1,8 +1,8 @@
 using Aurora;
 using Aurora.Api;
-using Aurora.AuroraLibrary;
 using Aurora.Api.Devices;
 using Aurora.Api.Manager;
+using Aurora.AuroraLibrary;
 using System;
 using System.ComponentModel;
 
