@@ -108,7 +108,6 @@ namespace AuroraMotionBoard.Velnetro
             try
             {
                 uint iRe;
-                int iOpenStatus;
                 int cnt = 0;
 
                 // 라이브러리가 사용 가능한 상태인지 초기화 여부 확인 (리턴값 0 : 초기화 이루어지지 않음, 1 : 초기화 완료)
